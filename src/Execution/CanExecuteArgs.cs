@@ -3,6 +3,13 @@ namespace SpExec.Functionality.Execution
     using Zentevik.GALNENIA.SpeechExec.DictController;
 
     /// <summary>
+    /// Base of the contexts that commands are checked against.
+    /// </summary>
+    public class CanExecuteArgs
+    {
+    }
+
+    /// <summary>
     /// Availability context for commands acting on dictations, carrying the current selection as an
     /// array even when only one item is selected.
     /// </summary>
