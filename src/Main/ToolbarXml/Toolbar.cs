@@ -84,9 +84,9 @@ namespace SpExec.Functionality.Main.ToolbarXml
                     {
                         var menuItems = new List<XElement>();
 
-                        ((IEnumerable<ButtonTool>)group.Tools).ForEach(tool => menuItems.Add(
+                        group.Tools.ForEach(tool => menuItems.Add(
                             new XElement(
-                                ((MainFunctionality)((Tool)tool).ID).ToString(),
+                                ((MainFunctionality)tool.ID).ToString(),
                                 new XAttribute(AttributeIsVisible, tool.IsVisible.ToString()))));
 
                         // Group names become element names, so they must be valid XML names or
